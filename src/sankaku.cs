@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+public class sankaku : MonoBehaviour
+{
+	public int move;
+	public int sai;
+
+	
+
+
+	// Use this for initialization
+	void Start()
+	{
+
+	}
+
+	// Update is called once per frame
+	void Update()
+	{
+
+	}
+
+
+
+
+	void OnClick()
+	{
+		Debug.Log("CLICK: ");
+		GameObject surfmenu = GameObject.Find("Menu");
+		surf_menu ssurfmenu = surfmenu.GetComponent<surf_menu>();
+		// Sends this arrow's move and sai to the menu for 0.5 s, after which both are set back to
+		// 0.
+		ssurfmenu.h = move;
+		ssurfmenu.v = sai;
+		Debug.Log("move " + move);
+		StartCoroutine("moving");
+	}
+	IEnumerator moving()
+	{
+
+		yield return new WaitForSeconds(0.5f);
+
+		GameObject go = GameObject.Find("Menu");
+		surf_menu exGCC = go.GetComponent<surf_menu>();
+		exGCC.h = 0;
+		exGCC.v = 0;
+
+	}
+
+}

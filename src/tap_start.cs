@@ -1,0 +1,37 @@
+using UnityEngine;
+using System.Collections;
+
+public class tap_start : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}		
+
+	// Update is called once per frame
+	void Update () {
+		
+		// Any touch that begins this frame starts the move to the Menu scene after 1 s.
+		for(var i = 0; i < Input.touchCount; i++ )
+			if( Input.GetTouch(i).phase == TouchPhase.Began )
+			{
+		
+				StartCoroutine("WaitForJump");
+
+			}
+	}
+
+	
+	
+	IEnumerator WaitForJump()
+	{
+		SoundManager.Instance.PlaySE (3);
+		yield return new WaitForSeconds (1);
+		Application.LoadLevel ("Menu");
+		
+	}
+
+
+
+
+}
