@@ -1,0 +1,47 @@
+// Stand-in for the Unity engine (Unity can't run here): Social hands each call on to the active
+// platform, which a plugin sets.
+using System;
+using UnityEngine.SocialPlatforms;
+
+namespace UnityEngine.SocialPlatforms {
+
+	public interface ILocalUser {
+		void Authenticate(Action<bool> callback);
+	}
+
+	public interface ISocialPlatform {
+		ILocalUser localUser { get; }
+
+		void ReportScore(long score, string board, Action<bool> callback);
+
+		void ReportProgress(string achievementID, double progress, Action<bool> callback);
+
+		void ShowAchievementsUI();
+
+		void ShowLeaderboardUI();
+	}
+}
+
+namespace UnityEngine.UI {
+
+	// Countdown imports this namespace and uses none of its types.
+	internal class Text {
+	}
+}
+
+namespace UnityEngine {
+
+	public static class Social {
+		public static ISocialPlatform Active { get; set; }
+
+		public static ILocalUser localUser { get { return Active.localUser; } }
+
+		public static void ReportScore(long score, string board, Action<bool> callback) { Active.ReportScore(score, board, callback); }
+
+		public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
+
+		public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }
+
+		public static void ShowLeaderboardUI() { Active.ShowLeaderboardUI(); }
+	}
+}
