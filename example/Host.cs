@@ -1,0 +1,107 @@
+// The host's part that Unity and the phone would do: it loads "Title", then reads commands, one a line,
+// from standard input until it ends or the game quits.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public static class Host {
+
+	public static void Main() {
+		Scenes.Register();
+		Engine.Load("Title");
+		string line;
+		while (!Engine.Quitting && (line = Console.ReadLine()) != null) {
+			Command(line, Console.Out);
+		}
+	}
+
+	/// <summary>
+	/// Does one command: wait SECONDS, tap, key NAME, send OBJECT MESSAGE, tilt Z, enter|stay|exit|collide
+	/// A B, show or where OBJECT. What it shows goes to output.
+	/// </summary>
+	public static void Command(string line, TextWriter output) {
+		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) {
+			return;
+		}
+		output.WriteLine("> " + line);
+		GameObject[] found = words.Skip(1).Take(2).Select(GameObject.Find).ToArray();
+		int objects = words[0] == "send" || words[0] == "where" ? 1 : 2;
+		switch (words[0]) {
+		case "wait":
+			Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
+			return;
+		case "tap":
+			Engine.Tap();
+			return;
+		case "key":
+			Engine.Press(words[1]);
+			return;
+		case "tilt":
+			float z = float.Parse(words[1], CultureInfo.InvariantCulture);
+			Input.gyro.attitude = new Quaternion(0, 0, z, (float)Math.Sqrt(Math.Max(0, 1 - z * z)));
+			return;
+		case "show":
+			Show(output);
+			return;
+		case "send":
+		case "where":
+		case "enter":
+		case "stay":
+		case "exit":
+		case "collide":
+			break;
+		default:
+			output.WriteLine("unknown command: " + words[0]);
+			return;
+		}
+		for (int i = 0; i < objects; i++) {
+			if (found.Length <= i || found[i] == null) {
+				output.WriteLine("no such object: " + (i + 1 < words.Length ? words[i + 1] : ""));
+				return;
+			}
+		}
+		switch (words[0]) {
+		case "send":
+			found[0].SendMessage(words[2]);
+			return;
+		case "where":
+			SpriteRenderer renderer = found[0].GetComponent<SpriteRenderer>();
+			output.WriteLine(found[0].name + " at " + found[0].transform.position + " turned " + found[0].transform.rotation + (renderer != null ? " coloured " + renderer.material.color : ""));
+			return;
+		case "collide":
+			found[0].SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = found[1] });
+			found[1].SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = found[0] });
+			return;
+		}
+		string message = words[0] == "enter" ? "OnTriggerEnter2D" : words[0] == "stay" ? "OnTriggerStay2D" : "OnTriggerExit2D";
+		found[0].SendMessage(message, Collider(found[1]));
+		found[1].SendMessage(message, Collider(found[0]));
+	}
+
+	static Collider2D Collider(GameObject go) {
+		return go.GetComponent<Collider2D>() ?? go.AddComponent<Collider2D>();
+	}
+
+	/// <summary>
+	/// The open scene, every GUIText's text, the BGM that plays and PlayerPrefs.
+	/// </summary>
+	static void Show(TextWriter output) {
+		output.WriteLine("scene " + Application.loadedLevelName);
+		foreach (GameObject go in Engine.Objects) {
+			foreach (GUIText text in go.GetComponents<GUIText>()) {
+				output.WriteLine(go.name + ": " + text.text);
+			}
+		}
+		foreach (AudioSource source in SoundManager.Instance.gameObject.GetComponents<AudioSource>()) {
+			if (source.loop && source.isPlaying) {
+				output.WriteLine("BGM " + source.clip);
+			}
+		}
+		foreach (var pref in Engine.Prefs) {
+			output.WriteLine(pref.Key + " = " + pref.Value);
+		}
+	}
+}
