@@ -172,7 +172,7 @@ public class surf_menu : MonoBehaviour {
 				bbb = PlayerPrefs.GetInt (key_highscore [8] + "_S", 0);
 				int aaa = PlayerPrefs.GetInt (key_highscore [a-1], 0);
 				Debug.Log ("GO "+aaa+"GO "+bbb+"GO ");
-				if (aaa <= 2000) {
+				if (aaa < 2000) {
 					aaa = PlayerPrefs.GetInt (key_highscore [a-1] + "_T", 0);
 				}
 
@@ -250,7 +250,7 @@ public class surf_menu : MonoBehaviour {
 				
 			} else {
 				int clr = PlayerPrefs.GetInt (key_highscore [a-1], 0);
-				if (clr <= 2000) {
+				if (clr < 2000) {
 					clr = PlayerPrefs.GetInt (key_highscore [a - 1] + "_T", 0);
 				}
 				int clr2 = PlayerPrefs.GetInt (key_highscore [a-1] + "_S", 0);
