@@ -44,6 +44,7 @@ namespace GooglePlayGames {
 		}
 
 		public void ShowAchievementsUI() {
+			Console.WriteLine("Achievements");
 			foreach (KeyValuePair<string, double> item in progress) {
 				Console.WriteLine("achievement " + item.Key + ": " + item.Value + "%");
 			}
@@ -53,6 +54,7 @@ namespace GooglePlayGames {
 		}
 
 		public void ShowLeaderboardUI() {
+			Console.WriteLine("Leaderboards");
 			foreach (KeyValuePair<string, long> item in scores) {
 				Console.WriteLine("leaderboard " + item.Key + ": " + item.Value);
 			}

@@ -64,7 +64,8 @@ namespace UnityEngine {
 		public static void Press(string buttonName) { Input.buttons.Add(buttonName); }
 
 		/// <summary>
-		/// A clean engine: no scenes, objects, prefs, input or social platform, and time at 0.
+		/// A clean engine: no scenes, objects, prefs, input or social platform, time at 0 and Random
+		/// seeded with 0, so that a run can be repeated.
 		/// </summary>
 		public static void Reset() {
 			foreach (GameObject go in objects) {
@@ -80,6 +81,7 @@ namespace UnityEngine {
 			Input.touches.Clear();
 			Input.gyro = new Gyroscope();
 			Social.Active = null;
+			Random.random = new System.Random(0);
 			loading = null;
 			Quitting = false;
 			frames = 0;
