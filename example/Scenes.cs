@@ -44,8 +44,8 @@ public static class Scenes {
 		for (int i = 0; i < 10; i++) {
 			m.Stage[i] = "Stage " + (i + 1);
 			m.b_name[i] = "Board " + (i + 1);
-			m.spawn[i] = Engine.Prefab("preview " + (i + 1));
-			m.spawnB[i] = Engine.Prefab("board " + (i + 1));
+			m.spawn[i] = Engine.Prefab("preview_" + (i + 1));
+			m.spawnB[i] = Engine.Prefab("board_" + (i + 1));
 		}
 		m.jpSurfboardText = Text("jpSurfboardText", menu);
 		m.StageText = Text("StageText", menu);
@@ -99,22 +99,22 @@ public static class Scenes {
 		bubble.AddComponent<awa>().X = 2;
 		waves.awa = new[] { bubble };
 		waves.awa2 = Blank("takasio");
-		waves.awaG = Blank("wave G");
-		waves.awaK = Blank("wave K");
-		waves.awaKG = Blank("wave KG");
-		waves.awaK2 = Blank("wave K2");
-		waves.awaKK = Blank("wave KK");
+		waves.awaG = Blank("wave_G");
+		waves.awaK = Blank("wave_K");
+		waves.awaKG = Blank("wave_KG");
+		waves.awaK2 = Blank("wave_K2");
+		waves.awaKK = Blank("wave_KK");
 		GameObject jellyfish = Engine.Prefab("kurage");
 		jellyfish.tag = "Enemy";
 		jellyfish.AddComponent<kurage_resq>();
 		waves.awaKKK = new[] { jellyfish };
-		waves.ivent2 = Warning("takasio warning");
-		waves.iventG = Warning("wave G warning");
-		waves.iventK = Warning("wave K warning");
-		waves.iventKG = Warning("wave KG warning");
-		waves.iventK2 = Warning("wave K2 warning");
-		waves.iventKK = Warning("wave KK warning");
-		waves.iventKKK = Warning("kurage warning");
+		waves.ivent2 = Warning("takasio_warning");
+		waves.iventG = Warning("wave_G_warning");
+		waves.iventK = Warning("wave_K_warning");
+		waves.iventKG = Warning("wave_KG_warning");
+		waves.iventK2 = Warning("wave_K2_warning");
+		waves.iventKK = Warning("wave_KK_warning");
+		waves.iventKKK = Warning("kurage_warning");
 		Part("ivent", waves.iventKKK);
 		waves.some = 3;
 		waves.some2 = 10;
@@ -126,23 +126,23 @@ public static class Scenes {
 		rain.x = -8;
 		rain.y = 8;
 		rain.fix = 10;
-		rain.ivent = Warning("oame warning");
-		rain.ivent2 = Warning("ame warning");
+		rain.ivent = Warning("oame_warning");
+		rain.ivent2 = Warning("ame_warning");
 		GameObject fan = new GameObject("propela");
 		fan.transform.rotation = Quaternion.Euler(0, 0, 110);
 		propela spin = fan.AddComponent<propela>();
 		spin.speedA = 1;
 		spin.speedB = 5;
-		spin.ivent = Warning("propela warning");
+		spin.ivent = Warning("propela_warning");
 		ooshike storm = new GameObject("ooshike").AddComponent<ooshike>();
 		storm.speed = 0.1f;
 		storm.wait = 1;
-		storm.ivent = Warning("ooshike warning");
+		storm.ivent = Warning("ooshike_warning");
 		GameObject calm = new GameObject("nagi");
 		calm.transform.position = new Vector2(-2, -8);
 		nagi still = calm.AddComponent<nagi>();
 		still.speed = 0.1f;
-		still.ivent = Warning("nagi warning");
+		still.ivent = Warning("nagi_warning");
 
 		GameObject left = Body("momo_L");
 		momo_left legL = left.AddComponent<momo_left>();
@@ -158,7 +158,7 @@ public static class Scenes {
 		Body("tumasaki2").AddComponent<body_hanteiRR>();
 		Toe("tsumasaki_M_L");
 		Toe("tsumasaki_M_R");
-		new GameObject("toe button").AddComponent<Change_bottom>();
+		new GameObject("toe_button").AddComponent<Change_bottom>();
 
 		Cont_spawn controls = new GameObject("Cont_spawn").AddComponent<Cont_spawn>();
 		controls.Cont = Engine.Prefab("Cont");
@@ -167,8 +167,8 @@ public static class Scenes {
 		normal.Z = 1;
 		normal.aikata = "momo_R";
 		controls.Cont2 = Engine.Prefab("Cont2");
-		Part("left button", controls.Cont2).AddComponent<NGUI_buttom_sq>();
-		Part("right button", controls.Cont2).AddComponent<NGUI_buttom_sq>().left = false;
+		Part("left_button", controls.Cont2).AddComponent<NGUI_buttom_sq>();
+		Part("right_button", controls.Cont2).AddComponent<NGUI_buttom_sq>().left = false;
 
 		GameObject count = Engine.Prefab("CountDown");
 		Countdown countdown = count.AddComponent<Countdown>();
@@ -194,7 +194,9 @@ public static class Scenes {
 		banner.AddComponent<NendAdBanner>();
 		banner.AddComponent<hidebanner>();
 		new GameObject("haikei").AddComponent<haikei>().msc = 1;
-		new GameObject("awa").AddComponent<awa>().X = -2;
+		GameObject bubbles = new GameObject("awa");
+		bubbles.transform.position = new Vector2(5, 5);
+		bubbles.AddComponent<awa>().X = -2;
 		kieru foam = new GameObject("kieru").AddComponent<kieru>();
 		foam.Des = 5;
 		foam.Des2 = 10;
