@@ -81,6 +81,7 @@ namespace UnityEngine {
 			Input.touches.Clear();
 			Input.gyro = new Gyroscope();
 			Social.Active = null;
+			Application.targetFrameRate = -1;
 			Random.random = new System.Random(0);
 			loading = null;
 			Quitting = false;
