@@ -45,7 +45,7 @@ namespace UnityEngine {
 			this.w = w;
 		}
 
-		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+		internal static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
 		/// <summary>
 		/// Rotates by z degrees about z, then x about x, then y about y, as Unity does.

@@ -150,7 +150,7 @@ namespace UnityEngine {
 			Engine.objects.Add(this);
 		}
 
-		public bool activeInHierarchy {
+		internal bool activeInHierarchy {
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
@@ -204,8 +204,6 @@ namespace UnityEngine {
 		internal override bool Dead { get { return destroyed || gameObject.destroyed; } }
 
 		public Transform transform { get { return gameObject.transform; } }
-
-		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T>() {
 			return gameObject.GetComponent<T>();
