@@ -3,7 +3,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 
 public static class Host {
@@ -27,8 +26,6 @@ public static class Host {
 			return;
 		}
 		output.WriteLine("> " + line);
-		GameObject[] found = words.Skip(1).Take(2).Select(GameObject.Find).ToArray();
-		int objects = words[0] == "send" || words[0] == "where" ? 1 : 2;
 		switch (words[0]) {
 		case "wait":
 			Engine.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
@@ -57,28 +54,42 @@ public static class Host {
 			output.WriteLine("unknown command: " + words[0]);
 			return;
 		}
-		for (int i = 0; i < objects; i++) {
-			if (found.Length <= i || found[i] == null) {
-				output.WriteLine("no such object: " + (i + 1 < words.Length ? words[i + 1] : ""));
-				return;
-			}
+		GameObject a = Find(words, 1, output);
+		if (a == null) {
+			return;
 		}
-		switch (words[0]) {
-		case "send":
-			found[0].SendMessage(words[2]);
+		if (words[0] == "send") {
+			a.SendMessage(words[2]);
 			return;
-		case "where":
-			SpriteRenderer renderer = found[0].GetComponent<SpriteRenderer>();
-			output.WriteLine(found[0].name + " at " + found[0].transform.position + " turned " + found[0].transform.rotation + (renderer != null ? " coloured " + renderer.material.color : ""));
+		}
+		if (words[0] == "where") {
+			SpriteRenderer renderer = a.GetComponent<SpriteRenderer>();
+			output.WriteLine(a.name + " at " + a.transform.position + " turned " + a.transform.rotation + (renderer != null ? " coloured " + renderer.material.color : ""));
 			return;
-		case "collide":
-			found[0].SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = found[1] });
-			found[1].SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = found[0] });
+		}
+		GameObject b = Find(words, 2, output);
+		if (b == null) {
+			return;
+		}
+		if (words[0] == "collide") {
+			a.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = b });
+			b.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = a });
 			return;
 		}
 		string message = words[0] == "enter" ? "OnTriggerEnter2D" : words[0] == "stay" ? "OnTriggerStay2D" : "OnTriggerExit2D";
-		found[0].SendMessage(message, Collider(found[1]));
-		found[1].SendMessage(message, Collider(found[0]));
+		a.SendMessage(message, Collider(b));
+		b.SendMessage(message, Collider(a));
+	}
+
+	/// <summary>
+	/// The active object named by word i, or null after saying that there is none.
+	/// </summary>
+	static GameObject Find(string[] words, int i, TextWriter output) {
+		GameObject go = i < words.Length ? GameObject.Find(words[i]) : null;
+		if (go == null) {
+			output.WriteLine("no such object: " + (i < words.Length ? words[i] : ""));
+		}
+		return go;
 	}
 
 	static Collider2D Collider(GameObject go) {
