@@ -28,21 +28,15 @@ namespace UnityEngine {
 		public override string ToString() { return name; }
 
 		/// <summary>
-		/// Removes a GameObject with its children, or a component from its object.
+		/// Removes a GameObject with its children.
 		/// </summary>
 		public static void Destroy(Object obj) {
 			if (obj == null) {
 				return;
 			}
-			GameObject go = obj as GameObject;
-			if (go != null) {
-				go.transform.parent = null;
-				Remove(go);
-			} else {
-				Component c = (Component)obj;
-				c.gameObject.components.Remove(c);
-				c.destroyed = true;
-			}
+			GameObject go = (GameObject)obj;
+			go.transform.parent = null;
+			Remove(go);
 		}
 
 		static void Remove(GameObject go) {
