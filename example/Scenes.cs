@@ -63,8 +63,8 @@ public static class Scenes {
 	}
 
 	/// <summary>
-	/// Every stage, led by its scene name: one ending in T is the time attack of the stage before the
-	/// T, Stage_SE is endless and Stage_S the last stage.
+	/// Every stage, led by its scene name: a stage's name with a T added (Stage_1T, Stage_TT) is its
+	/// time attack, Stage_SE is endless and Stage_S the last stage.
 	/// </summary>
 	static void Stage(string name) {
 		bool endless = name == "Stage_SE";
