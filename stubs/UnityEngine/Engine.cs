@@ -16,7 +16,7 @@ namespace UnityEngine {
 		internal static string loading;
 		static List<Component> starting = new List<Component>();
 		static List<Routine> routines = new List<Routine>();
-		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static Dictionary<KeyValuePair<Type, string>, MethodInfo> methods = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
 		static int frames;
 		static int fixedSteps;
 		static double time;
@@ -201,7 +201,7 @@ namespace UnityEngine {
 		/// </summary>
 		internal static object Invoke(Component target, string methodName, object value) {
 			Type type = target.GetType();
-			string key = type.FullName + "." + methodName;
+			KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(type, methodName);
 			MethodInfo method;
 			if (!methods.TryGetValue(key, out method)) {
 				for (Type t = type; method == null && t != typeof(Component); t = t.BaseType) {

@@ -57,7 +57,7 @@ namespace UnityEngine {
 			copy.name = original.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (Object part in map.Values.ToArray()) {
+			foreach (Object part in map.Values) {
 				if (part is Component) {
 					Remap((Component)part, map);
 				}
@@ -81,7 +81,7 @@ namespace UnityEngine {
 				Engine.waking.Add(part);
 				map[c] = part;
 			}
-			foreach (Transform child in original.transform.children.ToArray()) {
+			foreach (Transform child in original.transform.children) {
 				Copy(child.gameObject, map).transform.parent = copy.transform;
 			}
 			return copy;
