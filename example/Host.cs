@@ -1,11 +1,16 @@
 // The host's part that Unity and the phone would do: it loads "Title", then reads commands, one a line,
 // from standard input until it ends or the game quits.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using UnityEngine;
 
 public static class Host {
+	/// <summary>
+	/// How many of each AudioSource's one-shot clips show has printed.
+	/// </summary>
+	static readonly Dictionary<AudioSource, int> heard = new Dictionary<AudioSource, int>();
 
 	public static void Main() {
 		Scenes.Register();
@@ -64,7 +69,7 @@ public static class Host {
 		}
 		if (words[0] == "where") {
 			SpriteRenderer renderer = a.GetComponent<SpriteRenderer>();
-			output.WriteLine(a.name + " at " + a.transform.position + " turned " + a.transform.rotation + (renderer != null ? " coloured " + renderer.material.color : ""));
+			output.WriteLine(a.name + " at " + a.transform.position + " turned " + a.transform.rotation + (renderer != null ? " coloured " + renderer.material.color : "") + (renderer != null && renderer.sprite != null ? " showing " + renderer.sprite : ""));
 			return;
 		}
 		GameObject b = Find(words, 2, output);
@@ -97,7 +102,8 @@ public static class Host {
 	}
 
 	/// <summary>
-	/// The open scene, every GUIText's text, the BGM that plays and PlayerPrefs.
+	/// The open scene, every GUIText's text, the BGM that plays, PlayerPrefs and the SE played since the
+	/// last show.
 	/// </summary>
 	static void Show(TextWriter output) {
 		output.WriteLine("scene " + Application.loadedLevelName);
@@ -113,6 +119,14 @@ public static class Host {
 		}
 		foreach (var pref in Engine.Prefs) {
 			output.WriteLine(pref.Key + " = " + pref.Value);
+		}
+		foreach (AudioSource source in SoundManager.Instance.gameObject.GetComponents<AudioSource>()) {
+			int shown;
+			heard.TryGetValue(source, out shown);
+			for (int i = shown; i < source.oneShots.Count; i++) {
+				output.WriteLine("played " + source.oneShots[i]);
+			}
+			heard[source] = source.oneShots.Count;
 		}
 	}
 }
