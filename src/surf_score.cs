@@ -122,7 +122,9 @@ public class surf_score : MonoBehaviour {
 			if (gameover == false) {
 				yield return new WaitForSeconds (0.1f);
 				time = 0.1f;
-				UP ();
+				if (gameover == false) {
+					UP ();
+				}
 			} else {
 				break;
 			}
@@ -146,6 +148,10 @@ public class surf_score : MonoBehaviour {
 	public void Gameover ()
 	{	// ゲームオーバーである
 		gameover = true;		
+		// The coroutine may have added points after the last Update, so the best catches up here.
+		if (highScore < score) {
+			highScore = score;
+		}
 		// ハイスコアを記録する
 		Save();
 		Debug.Log ("save ");

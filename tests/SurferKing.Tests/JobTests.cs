@@ -227,7 +227,7 @@ public class JobTests : Game {
 	[InlineData(true, "SE 7", "your score is 60m")]
 	public void TheCountdownCountsFromThreeThenEndsTheRound(bool timeAttack, string sound, string result) {
 		Play(1, timeAttack);
-		Do("enter Player Score_up", "wait 5", "enter Player Count_spawn", "wait 0.1");
+		Do("enter Player Score_up", "wait 5.05", "enter Player Count_spawn", "wait 0.1");
 		GUIText count = Find("CountDown(Clone)").GetComponent<GUIText>();
 		Assert.Equal("3", count.text);
 		Do("wait 1");
@@ -240,6 +240,7 @@ public class JobTests : Game {
 		Assert.Null(Find("Finish_ball"));
 		Assert.Equal(sound, Sounds().Last());
 		Assert.Equal(result, Get<surf_scoreG>().usGUIText.text);
+		Assert.Equal(Get<surf_score>().SNS(0), PlayerPrefs.GetInt(timeAttack ? "Stage_1_T" : "Stage_1"));
 	}
 
 	[Fact]
@@ -265,7 +266,7 @@ public class JobTests : Game {
 		Assert.Equal(1510, Platform.scores["PLAY_GAMES_ID_Ag"]);
 		Assert.Equal(1, Platform.steps["PLAY_GAMES_ID_Jg"]);
 		Do("send Share OnClick");
-		Assert.Equal("Stage 1  152m デ、オボレチャッタ！ #Surfer_King", SocialConnector.text);
+		Assert.Equal("Stage 1  151m デ、オボレチャッタ！ #Surfer_King", SocialConnector.text);
 		Do("send Retry OnClick", "wait 1.1");
 		Assert.Equal("Stage_1", Application.loadedLevelName);
 		Assert.Null(Find("result(Clone)"));
