@@ -23,14 +23,15 @@ public class momo_left : MonoBehaviour
 	public float border2 = 0.8f;
 	public bool tsumasaki = true;
 	public bool Gyro_on = true;
-	void Start()
+	IEnumerator Start()
 	{
 
 				bool support = SystemInfo.supportsGyroscope;
 		Input.gyro.enabled = true;
+		// A gyro enabled in this frame reports only from the next, so ki waits a frame for the
+		// first real reading.
+		yield return null;
 		Quaternion rotateion = (Input.gyro.attitude);
-		// ki is the z of the first gyro reading, which may still be zero on a device that has not
-		// yet reported.
 		ki = rotateion.z;
 		if (Gyro_on)
 		{

@@ -22,12 +22,14 @@ public class momo_right : MonoBehaviour
 	public float border = 0.7f;
 	public bool tsumasaki = true;
 	public bool Gyro_on = true;
-	void Start()
+	IEnumerator Start()
 	{
 				//ハンドルのキャリブレーションとハンドルの認識
 
 				bool support = SystemInfo.supportsGyroscope;
 		Input.gyro.enabled = true;
+		// A gyro enabled in this frame reports only from the next, so ki waits a frame.
+		yield return null;
 		Quaternion rotateion = (Input.gyro.attitude);
 		// ki is the first gyro reading's z and defines both borders in WaitForGyro.
 		ki = rotateion.z;

@@ -127,7 +127,7 @@ namespace UnityEngine {
 				} else if (c.gameObject.activeInHierarchy) {
 					starting.Remove(c);
 					c.started = true;
-					Invoke(c, "Start", null);
+					StartCoroutine(c, Invoke(c, "Start", null) as IEnumerator);
 				}
 			}
 			while ((fixedSteps + 1) * 0.02 <= time + 1e-6) {
