@@ -6,6 +6,7 @@ public class ooshike : MonoBehaviour
 	public float speed;
 	public float wait;
 	private bool swi;
+	private bool waiting;
 	public bool on;
 	public GameObject ivent;
 	// Use this for initialization
@@ -17,15 +18,18 @@ public class ooshike : MonoBehaviour
 	{
 		if (on)
 		{
-			// Moves down while swi is set and up otherwise; when swi is clear a new WaitForIt is
-			// started every step.
+			// Moves down while swi is set and up otherwise; when swi is clear WaitForIt is started
+			// unless one is already running.
 			if (swi)
 			{
 				transform.Translate(0, -0.1f * speed, 0);
 			}
 			else
 			{
-				StartCoroutine("WaitForIt");
+				if (!waiting)
+				{
+					StartCoroutine("WaitForIt");
+				}
 				transform.Translate(0, 0.1f * speed, 0);
 			}
 		}
@@ -36,6 +40,7 @@ public class ooshike : MonoBehaviour
 	/// </summary>
 	IEnumerator WaitForIt()
 	{
+		waiting = true;
 		yield return new WaitForSeconds(wait);
 		swi = true;
 		yield return new WaitForSeconds(wait);
@@ -44,6 +49,7 @@ public class ooshike : MonoBehaviour
 		swi = true;
 		yield return new WaitForSeconds(wait);
 		swi = false;
+		waiting = false;
 	}
 
 	public void waiton()
