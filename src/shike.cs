@@ -14,8 +14,8 @@ public class shike : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		// The loop body never changes on, so while on is set it never ends.
-		while (on)
+		// Nothing is done yet while on is set.
+		if (on)
 		{
 
 		}
