@@ -17,6 +17,7 @@ public class surf_title : MonoBehaviour {
 	
 		if (Input.GetButtonDown ("Jump")) {
 			StartCoroutine("WaitForJump");
+			enabled = false;
 		}
 	}
 

@@ -11,12 +11,14 @@ public class tap_start : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Any touch that begins this frame starts the move to the Menu scene after 1 s.
+		// The first touch that begins starts the move to the Menu scene after 1 s.
 		for(var i = 0; i < Input.touchCount; i++ )
 			if( Input.GetTouch(i).phase == TouchPhase.Began )
 			{
 		
 				StartCoroutine("WaitForJump");
+				enabled = false;
+				break;
 
 			}
 	}

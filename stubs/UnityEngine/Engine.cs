@@ -165,7 +165,7 @@ namespace UnityEngine {
 		static void Call(string methodName) {
 			foreach (GameObject go in objects.ToArray()) {
 				foreach (Component c in go.components.ToArray()) {
-					if (c.started && !c.Dead && go.activeInHierarchy) {
+					if (c.started && !c.Dead && go.activeInHierarchy && !(c is MonoBehaviour m && !m.enabled)) {
 						Invoke(c, methodName, null);
 					}
 				}

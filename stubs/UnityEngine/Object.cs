@@ -211,6 +211,7 @@ namespace UnityEngine {
 	}
 
 	public class MonoBehaviour : Component {
+		public bool enabled = true;
 
 		/// <summary>
 		/// Runs the method of that name, whatever its visibility, up to its first yield.
