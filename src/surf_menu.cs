@@ -168,15 +168,14 @@ public class surf_menu : MonoBehaviour {
 				}
 
 			} else if (sai >= 1) {
-				int bbb = PlayerPrefs.GetInt (key_highscore [a] + "_S", 0);
-				bbb = PlayerPrefs.GetInt (key_highscore [8] + "_S", 0);
-				int aaa = PlayerPrefs.GetInt (key_highscore [a-1], 0);
-				Debug.Log ("GO "+aaa+"GO "+bbb+"GO ");
-				if (aaa < 2000) {
-					aaa = PlayerPrefs.GetInt (key_highscore [a-1] + "_T", 0);
+				int clr2 = PlayerPrefs.GetInt (key_highscore [8] + "_S", 0);
+				int clr = PlayerPrefs.GetInt (key_highscore [a-1], 0);
+				Debug.Log ("GO "+clr+"GO "+clr2+"GO ");
+				if (clr < 2000) {
+					clr = PlayerPrefs.GetInt (key_highscore [a-1] + "_T", 0);
 				}
 
-				if (aaa >= 2000 & sai != 10& j > 0) {
+				if (clr >= 2000 & sai != 10& j > 0) {
 					Debug.Log ("A " + sai);
 					if (TimeAttack == false) {
 						StartCoroutine ("WaitForJump");
@@ -184,7 +183,7 @@ public class surf_menu : MonoBehaviour {
 						StartCoroutine ("WaitForJumpT");
 					}
 				}
-				else if(bbb == 100 & sai == 10&j > 0){
+				else if(clr2 == 100 & sai == 10&j > 0){
 					Debug.Log ("C " + sai);
 					StartCoroutine ("WaitForJump");
 				}
@@ -243,7 +242,6 @@ public class surf_menu : MonoBehaviour {
 		if (sai >= 1) {////1以上なら
 			a = sai - 1;
 		
-			int highScore = PlayerPrefs.GetInt (key_highscore [a], 0);
 			if (sai == 1) {
 				highScoreM = 2000;
 				hyouji ();
@@ -263,13 +261,13 @@ public class surf_menu : MonoBehaviour {
 					Debug.Log ("clr " + clr2 + " " + key_highscore [a] + "_S");
 					hyouji ();
 				}else{
-					jpSurfboardText.text = "????".ToString ();
+					jpSurfboardText.text = "????";
 			
-					StageText.text = Stage [a].ToString ();
+					StageText.text = Stage [a];
 				
-					jpNanidoText.text = "????".ToString ();
+					jpNanidoText.text = "????";
 				
-					highScoreGUIText.text = "HighScore : none".ToString ();
+					highScoreGUIText.text = "HighScore : none";
 				}
 			}
 			
@@ -322,31 +320,31 @@ public class surf_menu : MonoBehaviour {
 		}
 		
 		StartCoroutine ("WaitForS");
-		jpNanidoText.text = nanido [s].ToString ();
+		jpNanidoText.text = nanido [s];
 		if (s == 9) {
 			
-			StageText.text = Stage [s].ToString ();
+			StageText.text = Stage [s];
 			float f = (highScore);
 			highScoreGUIText.text = "HighScore : " + f.ToString () + "point";
-			GameObject Get = (GameObject)Instantiate (spawn [s], new Vector2 (0, 6), transform.rotation);
+			Instantiate (spawn [s], new Vector2 (0, 6), transform.rotation);
 			
 		} else {
 			if (TimeAttack == true) {
-				StageText.text = Stage [s].ToString () + " TimeAttack";
-				highScoreGUIText.text = key_highscore [s].ToString ();
+				StageText.text = Stage [s] + " TimeAttack";
+				highScoreGUIText.text = key_highscore [s];
 				float t = (highScoreT);
 				t *= 0.1f;
 				t = Mathf.Round (t * 10f) / 10f;
 				highScoreGUIText.text = "HighScore : " + t.ToString () + "m";
 			} else {
-				StageText.text = Stage [s].ToString ();
-				highScoreGUIText.text = key_highscore [s].ToString ();
+				StageText.text = Stage [s];
+				highScoreGUIText.text = key_highscore [s];
 				float ss = (highScore);
 				ss *= 0.1f;
 				ss = Mathf.Round (ss * 10f) / 10f;
 				highScoreGUIText.text = "HighScore : " + ss.ToString () + "m";
 			}
-			GameObject  Get = (GameObject)Instantiate (spawn [s], new Vector2 (0, 6), transform.rotation);
+			Instantiate (spawn [s], new Vector2 (0, 6), transform.rotation);
 		}
 		title ();
 	
@@ -359,9 +357,9 @@ public class surf_menu : MonoBehaviour {
 	public void title(){
 		int clr2 = PlayerPrefs.GetInt (key_highscore [a] + "_S", 0);
 		if (clr2 == 100) {
-			jpSurfboardText.text = "☆" + b_name [a].ToString () + "☆";
+			jpSurfboardText.text = "☆" + b_name [a] + "☆";
 		} else {
-			jpSurfboardText.text = b_name [a].ToString ();
+			jpSurfboardText.text = b_name [a];
 		}
 	}
 	
@@ -402,25 +400,25 @@ public class surf_menu : MonoBehaviour {
 	IEnumerator WaitForS()
 	{
 		a = sai - 1;
-		int highScorekey;
+		int highScore;
 		
 		if (TimeAttack == true) {
-			highScorekey = PlayerPrefs.GetInt (key_highscore [a] + "_T", 0);
+			highScore = PlayerPrefs.GetInt (key_highscore [a] + "_T", 0);
 		} else {
-			 highScorekey = PlayerPrefs.GetInt (key_highscore [a], 0);
+			 highScore = PlayerPrefs.GetInt (key_highscore [a], 0);
 		}
 
 		
-		int ss = highScorekey / 1000;
+		int ss = highScore / 1000;
 		int s = 0;
 		while (s < ss) {
 			int R = Random.Range (0, 2);
 			yield return new WaitForSeconds (0.2f);
 		
 			if (R == 0) {
-				GameObject Get = (GameObject)Instantiate (spawnB [a], new Vector2 (8, 6), transform.rotation);
+				Instantiate (spawnB [a], new Vector2 (8, 6), transform.rotation);
 			} else {
-				GameObject GetA = (GameObject)Instantiate (spawnB [a], new Vector2 (-8, 6), transform.rotation);
+				Instantiate (spawnB [a], new Vector2 (-8, 6), transform.rotation);
 
 			}
 			s++;
