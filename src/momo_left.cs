@@ -26,13 +26,11 @@ public class momo_left : MonoBehaviour
 	IEnumerator Start()
 	{
 
-				bool support = SystemInfo.supportsGyroscope;
 		Input.gyro.enabled = true;
 		// A gyro enabled in this frame reports only from the next, so ki waits a frame for the
 		// first real reading.
 		yield return null;
-		Quaternion rotateion = (Input.gyro.attitude);
-		ki = rotateion.z;
+		ki = Input.gyro.attitude.z;
 		if (Gyro_on)
 		{
 			WaitForGyro();
@@ -98,13 +96,13 @@ public class momo_left : MonoBehaviour
 
 		if(Gyro_on)
 		{
-		Quaternion rotateion = (Input.gyro.attitude);
-		y = rotateion.y;
-		z = rotateion.z;
-		x = rotateion.x;
-		rotateion.x *= -1;
-		rotateion.y *= -1;
-		rotateion.z *= -1;
+		Quaternion rotation = (Input.gyro.attitude);
+		y = rotation.y;
+		z = rotation.z;
+		x = rotation.x;
+		rotation.x *= -1;
+		rotation.y *= -1;
+		rotation.z *= -1;
 
 		}
 
@@ -224,13 +222,11 @@ public class momo_left : MonoBehaviour
 		if (q <= tsuru)
 		{
 
-			body_hantei exGC = GetComponent<body_hantei>();
+			body_hantei body = GetComponent<body_hantei>();
 
-			float exsoukei = q;
 			// Tint scale: q of 50 with tsuru 200 gives (200-50)/200 = 0.75; zero when q reaches
 			// tsuru.
-			float i = (tsuru - exsoukei) / tsuru;
-			exGC.ts = i;
+			body.ts = (tsuru - q) / tsuru;
 		}
 
 	}
@@ -243,11 +239,9 @@ public class momo_left : MonoBehaviour
 		{
 
 			GameObject go = GameObject.Find("tumasaki1");
-			body_hanteiLL exGCC = go.GetComponent<body_hanteiLL>();
+			body_hanteiLL toe = go.GetComponent<body_hanteiLL>();
 
-			float exsoukei = a;
-			float i = (tsuru - exsoukei) / tsuru;
-			exGCC.ts = i;
+			toe.ts = (tsuru - a) / tsuru;
 		}
 
 	}

@@ -26,13 +26,11 @@ public class momo_right : MonoBehaviour
 	{
 				//ハンドルのキャリブレーションとハンドルの認識
 
-				bool support = SystemInfo.supportsGyroscope;
 		Input.gyro.enabled = true;
 		// A gyro enabled in this frame reports only from the next, so ki waits a frame.
 		yield return null;
-		Quaternion rotateion = (Input.gyro.attitude);
 		// ki is the first gyro reading's z and defines both borders in WaitForGyro.
-		ki = rotateion.z;
+		ki = Input.gyro.attitude.z;
 		if (Gyro_on)
 		{
 			WaitForGyro();
@@ -100,13 +98,13 @@ public class momo_right : MonoBehaviour
 
 		if(Gyro_on)
 		{
-		Quaternion rotateion = (Input.gyro.attitude);
-		y = rotateion.y;
-		z = rotateion.z;
-		x = rotateion.x;
-		rotateion.x *= -1;
-		rotateion.y *= -1;
-		rotateion.z *= -1;
+		Quaternion rotation = (Input.gyro.attitude);
+		y = rotation.y;
+		z = rotation.z;
+		x = rotation.x;
+		rotation.x *= -1;
+		rotation.y *= -1;
+		rotation.z *= -1;
 
 		}
 
@@ -227,12 +225,10 @@ public class momo_right : MonoBehaviour
 		if (q <= tsuru)
 		{
 
-			body_hanteiR exGC = GetComponent<body_hanteiR>();
+			body_hanteiR body = GetComponent<body_hanteiR>();
 
-			float exsoukei = q;
 			// Tint scale: a counter of 100 with tsuru 200 gives 0.5, so the leg is half red.
-			float i = (tsuru - exsoukei)/tsuru;
-			exGC.ts = i;
+			body.ts = (tsuru - q)/tsuru;
 		}
 
 	}
@@ -245,11 +241,9 @@ public class momo_right : MonoBehaviour
 		{
 
 			GameObject go = GameObject.Find("tumasaki2");
-			body_hanteiRR exGCC = go.GetComponent<body_hanteiRR>();
+			body_hanteiRR toe = go.GetComponent<body_hanteiRR>();
 
-			float exsoukei = a;
-			float i = (tsuru - exsoukei)/tsuru;
-			exGCC.ts = i;
+			toe.ts = (tsuru - a)/tsuru;
 		}
 
 	}

@@ -65,10 +65,6 @@ namespace UnityEngine {
 		public static Touch GetTouch(int index) { return touches[index]; }
 	}
 
-	public static class SystemInfo {
-		public static bool supportsGyroscope = true;
-	}
-
 	public static class Screen {
 		public static int width = 640;
 		public static int height = 960;
