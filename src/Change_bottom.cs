@@ -11,14 +11,14 @@ public class Change_bottom : MonoBehaviour {
 	public bool on = true;
 	private GameObject R;
 	private GameObject L;
-	private GameObject go;
-	private GameObject goo;
+	private GameObject momoL;
+	private GameObject momoR;
 	// Use this for initialization
 	void Start () {
 		L = GameObject.Find ("tsumasaki_M_L");
 		R = GameObject.Find ("tsumasaki_M_R");
-		go = GameObject.Find ("momo_L");
-		goo = GameObject.Find ("momo_R");
+		momoL = GameObject.Find ("momo_L");
+		momoR = GameObject.Find ("momo_R");
 	}
 	/// <summary>
 	/// on selects which coroutine runs; it flips only after the 0.05 s wait, so a second click
@@ -43,10 +43,10 @@ public class Change_bottom : MonoBehaviour {
 		
         L.GetComponent<Sprite_ch>().ChangeB ();
         R.GetComponent<Sprite_ch>().ChangeB ();
-		var exGC = go.GetComponent<momo_left>();
-		exGC.tsumasaki =  true;
-		var exGCC = goo.GetComponent<momo_right>();
-		exGCC.tsumasaki = true;
+		var legL = momoL.GetComponent<momo_left>();
+		legL.tsumasaki =  true;
+		var legR = momoR.GetComponent<momo_right>();
+		legR.tsumasaki = true;
 				on = false;
 				Debug.Log ("momo_off");
     }
@@ -60,10 +60,10 @@ public class Change_bottom : MonoBehaviour {
 
 		L.GetComponent<Sprite_ch>().ChangeA ();
 		R.GetComponent<Sprite_ch>().ChangeA ();
-		var exGC = go.GetComponent<momo_left>();
-		exGC.tsumasaki =  false;
-		var exGCC = goo.GetComponent<momo_right>();
-		exGCC.tsumasaki = false;
+		var legL = momoL.GetComponent<momo_left>();
+		legL.tsumasaki =  false;
+		var legR = momoR.GetComponent<momo_right>();
+		legR.tsumasaki = false;
 				on = true;
 				Debug.Log ("momo_on");
 			}

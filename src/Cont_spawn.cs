@@ -4,15 +4,15 @@ public class Cont_spawn : MonoBehaviour {
 	public GameObject Cont;
 	public GameObject Cont2;
 	int gyro_bool;
-	GameObject GCL;
-	GameObject GCR;
+	GameObject momoL;
+	GameObject momoR;
 	// Use this for initialization
 	void Start () {
 		// Absent key defaults to 0, touch controls; any value other than 0 or 1 spawns no
 		// controls.
 		gyro_bool = PlayerPrefs.GetInt ("Gyro_bool", 0); 
-		GCR = GameObject.Find ("momo_R");
-		GCL = GameObject.Find ("momo_L");
+		momoR = GameObject.Find ("momo_R");
+		momoL = GameObject.Find ("momo_L");
 		Spawn ();
 	}
 	
@@ -25,19 +25,19 @@ public class Cont_spawn : MonoBehaviour {
 	/// matching wait method.
 	/// </summary>
 	public void Spawn() {
-		var exGCL = GCL.GetComponent<momo_left>();
-		var exGCR = GCR.GetComponent<momo_right>();
+		var legL = momoL.GetComponent<momo_left>();
+		var legR = momoR.GetComponent<momo_right>();
 				if (gyro_bool == 0) {
 						Debug.Log ("gyro_off");
-						exGCL.Gyro_on = false;
-						exGCR.Gyro_on = false;
+						legL.Gyro_on = false;
+						legR.Gyro_on = false;
 						Instantiate (Cont2, transform.position, transform.rotation);
 						FindObjectOfType<momo_left> ().WaitForGyro_off ();
 						FindObjectOfType<momo_right> ().WaitForGyro_off ();
 				} else if (gyro_bool == 1) {
 						Debug.Log ("gyro_on");
-						exGCL.Gyro_on = true;
-						exGCR.Gyro_on = true;
+						legL.Gyro_on = true;
+						legR.Gyro_on = true;
 						Instantiate (Cont, transform.position, transform.rotation);
 						FindObjectOfType<momo_left> ().WaitForGyro ();
 						FindObjectOfType<momo_right> ().WaitForGyro ();

@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class NGUI_buttom_sq : MonoBehaviour {
 	GameObject R;
-	GameObject go;
-	GameObject goo;
+	GameObject momoL;
+	GameObject momoR;
 	public bool ue = true;
 	public bool left= true;
 	private int OZ;
@@ -15,36 +15,36 @@ public class NGUI_buttom_sq : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		go = GameObject.Find ("momo_L");
-		goo = GameObject.Find ("momo_R");
+		momoL = GameObject.Find ("momo_L");
+		momoR = GameObject.Find ("momo_R");
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		momo_left McS = go.GetComponent<momo_left> ();
-		momo_right McSS = goo.GetComponent<momo_right> ();
+		momo_left legL = momoL.GetComponent<momo_left> ();
+		momo_right legR = momoR.GetComponent<momo_right> ();
 
 		// While both buttons are held, up wins. The z values are mirrored: up gives the left leg 1
 		// and the right leg 0, and down reverses that.
 		if(isUeButtonPressed){
 			if(left==true){
-				McS.tsumasaki = false;
-				McS.z = 1;
+				legL.tsumasaki = false;
+				legL.z = 1;
 				ue = true;
 			}else{
-				McSS.tsumasaki= false;
-				McSS.z=0;
+				legR.tsumasaki= false;
+				legR.z=0;
 				ue = true;
 				Debug.Log ("ue "+isUeButtonPressed);
 			}
 		}else if(isShitaButtonPressed){
 			if(left==true){
-				McS.tsumasaki = true;
-				McS.z = 0;
+				legL.tsumasaki = true;
+				legL.z = 0;
 				ue = false;
 			}else{
-				McSS.tsumasaki = true;
-				McSS.z = 1;
+				legR.tsumasaki = true;
+				legR.z = 1;
 				ue = false;
 			}
 			Debug.Log ("Shita "+isShitaButtonPressed);
@@ -77,15 +77,15 @@ public class NGUI_buttom_sq : MonoBehaviour {
 	/// Letting go of either button returns the leg to the 0.75 rest pose with the toe flag off.
 	/// </summary>
 	void LeftRight(){
-		momo_left McS = go.GetComponent<momo_left> ();
-		momo_right McSS = goo.GetComponent<momo_right> ();
+		momo_left legL = momoL.GetComponent<momo_left> ();
+		momo_right legR = momoR.GetComponent<momo_right> ();
 		if(left==true){
-			McS.tsumasaki = false;
-			McS.z = 0.75f;
+			legL.tsumasaki = false;
+			legL.z = 0.75f;
 			ue = true;
 		}else{
-			McSS.tsumasaki = false;
-			McSS.z = 0.75f;
+			legR.tsumasaki = false;
+			legR.z = 0.75f;
 			ue = true;	
 		}
 	}

@@ -7,8 +7,8 @@ using System.Collections;
 /// </summary>
 public class Normal_bottom : MonoBehaviour {
 	GameObject R;
-	GameObject go;
-	GameObject goo;
+	GameObject momoL;
+	GameObject momoR;
 	public float Z;
 	public bool on = true;
 	public string aikata;
@@ -19,17 +19,17 @@ public class Normal_bottom : MonoBehaviour {
 	void Start () {
 		// aikata is the name of the object stored in R.
 		R = GameObject.Find (aikata);
-		go = GameObject.Find ("momo_L");
-		goo = GameObject.Find ("momo_R");
+		momoL = GameObject.Find ("momo_L");
+		momoR = GameObject.Find ("momo_R");
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		momo_left McS = go.GetComponent<momo_left> ();
+		momo_left legL = momoL.GetComponent<momo_left> ();
 		if(ue==true){
-			McS.z = Z;
+			legL.z = Z;
 		}else{
-			McS.z = 0.75f;
+			legL.z = 0.75f;
 		}
 	}
 		
@@ -51,9 +51,9 @@ public class Normal_bottom : MonoBehaviour {
 	}
 		IEnumerator WaitForIt(){
 		yield return new WaitForSeconds (0.05f);
-		momo_left exGC = go.GetComponent<momo_left> ();
-		exGC.tsumasaki = false;
-		exGC.z = Z;
+		momo_left legL = momoL.GetComponent<momo_left> ();
+		legL.tsumasaki = false;
+		legL.z = Z;
 		Debug.Log ("left_momo_up");
 		}
 
@@ -62,9 +62,9 @@ public class Normal_bottom : MonoBehaviour {
 		/// </summary>
 		IEnumerator WaitForIt2(){
 		yield return new WaitForSeconds (0.05f);
-		momo_left exGC = go.GetComponent<momo_left> ();
-		exGC.tsumasaki = false;
-		exGC.z = 0.75f;
+		momo_left legL = momoL.GetComponent<momo_left> ();
+		legL.tsumasaki = false;
+		legL.z = 0.75f;
 		ue = false;
 		Debug.Log ("momo_off");
 		}
