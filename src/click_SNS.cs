@@ -32,21 +32,21 @@ public class click_SNS : MonoBehaviour
         if (on == false)
         {
             on = true;
-            GameObject c = GameObject.Find("score_board");
-            surf_score m = c.GetComponent<surf_score>();
+            GameObject go = GameObject.Find("score_board");
+            surf_score scoreBoard = go.GetComponent<surf_score>();
             // s is the SNS value divided by ten and rounded to one decimal, e.g. 1234 gives 123.4,
             // and is shown as metres.
-            s = m.SNS(score);
+            s = scoreBoard.SNS(score);
             s = s * 0.1f;
             s = Mathf.Round(s * 10f) / 10f;
             // i keeps the unscaled value for the Endless post, which shows points instead of
             // metres.
-            i = m.SNS(score);
-           string sceneName2 = Application.loadedLevelName;
-            Debug.Log("SNS is " + m.SNS(score) + sceneName2);
+            i = scoreBoard.SNS(score);
+           string sceneName = Application.loadedLevelName;
+            Debug.Log("SNS is " + scoreBoard.SNS(score) + sceneName);
             // Scene names ending in T are the TimeAttack copies of a stage. Stage_SE is the only
             // Endless scene. An unlisted scene leaves stage and time as they were.
-            switch (sceneName2)
+            switch (sceneName)
             {
                 case "Stage_1":
                     stage = "Stage 1";

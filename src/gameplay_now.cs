@@ -164,14 +164,14 @@ public class gameplay_now : MonoBehaviour {
 		// The lookup runs every frame, so a scene without "score_board" throws here on each
 		// Update.
 		GameObject go = GameObject.Find("score_board");
-		var gsb= go.GetComponent<surf_score>();
-		s = gsb.SNS (score);
+		var scoreBoard= go.GetComponent<surf_score>();
+		s = scoreBoard.SNS (score);
 		// s is rounded to one decimal after dividing by ten, e.g. 1234 becomes 123.4; nothing in
 		// this class reads it.
 		s = s * (1.0f/10.0f); 
 		s = Mathf.Round (s * 10.0f) / 10.0f;
 		// Scores are compared as i, the raw SNS value with no scaling.
-		i = gsb.SNS (score);
+		i = scoreBoard.SNS (score);
 		
 		if (tim == true){
 			successT();

@@ -19,15 +19,15 @@ public class gameplay_run : MonoBehaviour {
 		// The score is read before the switch, so "score_board" must already exist when Start
 		// runs.
 		GameObject go = GameObject.Find("score_board");
-		var gsb= go.GetComponent<surf_score>();
-		s = gsb.SNS (score);
+		var scoreBoard= go.GetComponent<surf_score>();
+		s = scoreBoard.SNS (score);
 		s = s * (1.0f/10.0f); 
 		s = Mathf.Round (s * 10.0f) / 10.0f;
-		i = gsb.SNS (score);
+		i = scoreBoard.SNS (score);
 
 		string lvname = Application.loadedLevelName;
 
-		Debug.Log ("SNS is " + gsb.SNS (score) + lvname);
+		Debug.Log ("SNS is " + scoreBoard.SNS (score) + lvname);
 
 		// Here stage holds a leaderboard ID and time an achievement ID, unlike gameplay_now.
 		switch (lvname) {//sceneが増えるたびに増やして行ってください。

@@ -27,11 +27,11 @@ public class sankaku : MonoBehaviour
 	{
 		Debug.Log("CLICK: ");
 		GameObject surfmenu = GameObject.Find("Menu");
-		surf_menu ssurfmenu = surfmenu.GetComponent<surf_menu>();
+		surf_menu menu = surfmenu.GetComponent<surf_menu>();
 		// Sends this arrow's move and sai to the menu for 0.5 s, after which both are set back to
 		// 0.
-		ssurfmenu.h = move;
-		ssurfmenu.v = sai;
+		menu.h = move;
+		menu.v = sai;
 		Debug.Log("move " + move);
 		StartCoroutine("moving");
 	}
@@ -41,9 +41,9 @@ public class sankaku : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 
 		GameObject go = GameObject.Find("Menu");
-		surf_menu exGCC = go.GetComponent<surf_menu>();
-		exGCC.h = 0;
-		exGCC.v = 0;
+		surf_menu menu = go.GetComponent<surf_menu>();
+		menu.h = 0;
+		menu.v = 0;
 
 	}
 

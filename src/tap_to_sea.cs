@@ -40,12 +40,12 @@ public class tap_to_sea : MonoBehaviour {
 	{
 		
 		GameObject go = GameObject.Find ("Menu");
-		surf_menu exGCC = go.GetComponent < surf_menu > ();
-		exGCC.j = j;
+		surf_menu menu = go.GetComponent < surf_menu > ();
+		menu.j = j;
 		yield return new WaitForSeconds (0.005f);
-		exGCC.j = 0;
+		menu.j = 0;
 		yield return new WaitForSeconds (0.5f);
-		exGCC.j = 0;
+		menu.j = 0;
 		on = false;
 		
 	}
