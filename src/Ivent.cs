@@ -195,7 +195,7 @@ public class Ivent : MonoBehaviour {
 	}
 
 	public void Tsuru(){
-		SoundManager.Instance.PlaySE (2);
+		SoundManager.Instance.PlaySE (effect_type.純粋クラゲ);
 			Instantiate (ts, new Vector2 (3f,-4f), transform.rotation);
 	}
 }

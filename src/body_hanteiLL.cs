@@ -28,7 +28,7 @@ public class body_hanteiLL : MonoBehaviour {
 				// gameplay_now is told about the hit only while an object named "ivent" exists.
 				FindObjectOfType<gameplay_now>().kurage();
 			}
-			SoundManager.Instance.PlaySE(2);
+			SoundManager.Instance.PlaySE(effect_type.純粋クラゲ);
 			renderer.material.color = new Color (1f, 0.5f, 0.5f, 1.0f);
 			Debug.Log ("kurage_1");
 			damage = true;

@@ -29,7 +29,7 @@ public class body_hanteiR : MonoBehaviour {
 			if(GameObject.Find("ivent")!=null){
 				FindObjectOfType<gameplay_now>().kurage();
 			}
-			SoundManager.Instance.PlaySE(2);
+			SoundManager.Instance.PlaySE(effect_type.純粋クラゲ);
 			renderer.material.color = new Color (1f, 0.5f, 0.5f, 1.0f);
 			damage = true;
 			// Every hit starts its own 1 s timer. The first timer to finish clears damage.

@@ -68,8 +68,8 @@ public class surf_scoreG : MonoBehaviour {
 			if (end == false) {
 				// Outside time attack, a stage whose earlier best is under 2000 reports the
 				// distance left to 2000. A score of 1500 gives 50m.
-				if (GameObject.Find ("Time") == null && H < 2000) {
-					s = 2000 - score;
+				if (GameObject.Find ("Time") == null && H < board_get) {
+					s = board_get - score;
 				} else {
 					s = hsi - score;
 				}
@@ -89,15 +89,15 @@ public class surf_scoreG : MonoBehaviour {
 		} else if (hsi == score && end == false) {
 			if (l == true && HH == 0 && HC == 0) {//LAST
 				highScoreGUIText.text = "でもあの最後の大波を超えたかった・・・";
-			} else if (l == false && H < 2000 && hsi < 2000 && end == false && GameObject.Find ("Time") == null) {
-				s = 2000 - score;
+			} else if (l == false && H < board_get && hsi < board_get && end == false && GameObject.Find ("Time") == null) {
+				s = board_get - score;
 				s *= 0.1f;
 				s = Mathf.Round (s * 10f) / 10f;
 				highScoreGUIText.text = "でもあと、" + s + "mだけ進みたかった・・・";
 			}else {
 				highScoreGUIText.text = "You are New Record Holder!!";
 			}
-				if (hsi > board_get && H < 2000 && l == false) {
+				if (hsi > board_get && H < board_get && l == false) {
 					newboardGUIText.text = "You got a Next Board!!";
 				}else if (l == true && HH == 0 && HC == 100){
 					newboardGUIText.text = "You got a EndlessGame!!";
