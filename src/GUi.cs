@@ -29,7 +29,7 @@ public class GUi : MonoBehaviour {
 			float height = portrait ? w : h;
 			
 			float ratio = width / height; // 理想の値：例 720×1280なら16:9の比率になる
-			float currentRatio = (float)Screen.width / (float)Screen.height;
+			float currentRatio = (float)Screen.width / Screen.height;
 			
 			// Below 1 the screen is narrower than the design, e.g. 0.5625 on a 0.75 design gives
 			// 0.75 and a vertical offset of 0.125.
