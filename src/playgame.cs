@@ -13,7 +13,6 @@ public class playgame : MonoBehaviour {
 		
 		// The platform must be activated before Social calls go to Play Games.
 		PlayGamesPlatform.Activate ();
-		//-----以下追加------
 		
 		Social.localUser.Authenticate ((bool success) => {
 			Debug.Log ("login: " + success);
@@ -34,7 +33,6 @@ public class playgame : MonoBehaviour {
 		
 		
 		
-		//-----ここまで追加（ログインを呼ぶメソッドを追加）------
 		
 	}
 
