@@ -42,7 +42,6 @@ public class Rain : MonoBehaviour {
 
 
 	IEnumerator WaitForIt(){
-		int num = 0;
 		int i = 0;
 		int O = 0;
 		// Heavy drop: fix * 2 items, one every 0.5 s, e.g. fix = 10 gives 20 items over 10 s.
