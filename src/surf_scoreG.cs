@@ -57,39 +57,40 @@ public class surf_scoreG : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// hsi is the best including this run. H and HH are the stored best and clear flag from before
-	/// it, HC is the clear flag now, and l marks the last stage.
+	/// highScore is the best including this run. highScoreBefore and clearedBefore are the stored
+	/// best and clear flag from before it, cleared is the clear flag now, and last marks the last
+	/// stage.
 	/// </summary>
-	public void new_record(int hsi,int score,bool end, int HH, int H, bool l, int HC){
+	public void new_record(int highScore,int score,bool end, int clearedBefore, int highScoreBefore, bool last, int cleared){
 
-		Debug.Log ("_hsi_" + hsi);
+		Debug.Log ("_hsi_" + highScore);
 
-		if (hsi > score) {
+		if (highScore > score) {
 			if (end == false) {
 				// Outside time attack, a stage whose earlier best is under 2000 reports the
 				// distance left to 2000. A score of 1500 gives 50m.
-				if (GameObject.Find ("Time") == null && H < board_get) {
+				if (GameObject.Find ("Time") == null && highScoreBefore < board_get) {
 					s = board_get - score;
 				} else {
-					s = hsi - score;
+					s = highScore - score;
 				}
 				s *= 0.1f;
 				s = Mathf.Round (s * 10f) / 10f;
 				
-				if (l == true && HH == 0 && HC == 0) {//LAST
+				if (last == true && clearedBefore == 0 && cleared == 0) {//LAST
 					highScoreGUIText.text = "でもあの最後の大波を超えたかった・・・";
 				} else {
 					highScoreGUIText.text = "でもあと、" + s + "mだけ進みたかった・・・";
 				}
 			} else if (end == true) {
 				
-				s = hsi - score;
+				s = highScore - score;
 				highScoreGUIText.text = "あと、" + s + "pointのカッコよさが足りない・・・";
 			}
-		} else if (hsi == score && end == false) {
-			if (l == true && HH == 0 && HC == 0) {//LAST
+		} else if (highScore == score && end == false) {
+			if (last == true && clearedBefore == 0 && cleared == 0) {//LAST
 				highScoreGUIText.text = "でもあの最後の大波を超えたかった・・・";
-			} else if (l == false && H < board_get && hsi < board_get && end == false && GameObject.Find ("Time") == null) {
+			} else if (last == false && highScoreBefore < board_get && highScore < board_get && end == false && GameObject.Find ("Time") == null) {
 				s = board_get - score;
 				s *= 0.1f;
 				s = Mathf.Round (s * 10f) / 10f;
@@ -97,12 +98,12 @@ public class surf_scoreG : MonoBehaviour {
 			}else {
 				highScoreGUIText.text = "You are New Record Holder!!";
 			}
-				if (hsi > board_get && H < board_get && l == false) {
+				if (highScore > board_get && highScoreBefore < board_get && last == false) {
 					newboardGUIText.text = "You got a Next Board!!";
-				}else if (l == true && HH == 0 && HC == 100){
+				}else if (last == true && clearedBefore == 0 && cleared == 100){
 					newboardGUIText.text = "You got a EndlessGame!!";
 				}
-		}else if (hsi == score && end == true) {
+		}else if (highScore == score && end == true) {
 			highScoreGUIText.text = "Super Coolest New Record Holder!!";
 		}
 
