@@ -28,19 +28,19 @@ public class surf_score : MonoBehaviour {
 	private float time;
 	private bool gameover;
 	private bool record;
-	private int clearHH;
-	private int clearH;
+	private int clearedBefore;
+	private int highScoreBefore;
 	public bool Last;
-	private int ClearS;
+	private int cleared;
 	
 	void Start () {
 
 		Initialize();
 		StartCoroutine ("WaitForIt");
 		// Read once before play, so surf_scoreG compares against the values from before this run.
-		clearHH = PlayerPrefs.GetInt (highScoreKey + "_S", 0);
-		clearH = PlayerPrefs.GetInt (highScoreKey, 0);
-		Debug.Log ("HH = " + clearHH + "H=" + clearH);
+		clearedBefore = PlayerPrefs.GetInt (highScoreKey + "_S", 0);
+		highScoreBefore = PlayerPrefs.GetInt (highScoreKey, 0);
+		Debug.Log ("HH = " + clearedBefore + "H=" + highScoreBefore);
 	}
 	
 	void Update () {
@@ -155,10 +155,10 @@ public class surf_score : MonoBehaviour {
 		// ハイスコアを記録する
 		Save();
 		Debug.Log ("save ");
-		// Read after the run, so 100 here while clearHH is 0 means the stage was first cleared in
-		// this run.
-		ClearS = PlayerPrefs.GetInt (highScoreKey + "_S", 0);
-		Object.FindObjectOfType<surf_scoreG>().new_record(highScore,score, Endless, clearHH, clearH,Last,ClearS);
+		// Read after the run, so 100 here while clearedBefore is 0 means the stage was first cleared
+		// in this run.
+		cleared = PlayerPrefs.GetInt (highScoreKey + "_S", 0);
+		Object.FindObjectOfType<surf_scoreG>().new_record(highScore,score, Endless, clearedBefore, highScoreBefore,Last,cleared);
 	
 		
 		if (GameObject.Find ("Time") != null) {
